@@ -1,0 +1,3 @@
+namespace GALREVAN.LanguagesService.Business;
+
+public interface ILanguageService;

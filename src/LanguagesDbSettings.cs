@@ -1,0 +1,6 @@
+namespace GALREVAN.LanguagesService.Business.Configs;
+
+public class LanguagesDbSettings
+{
+    public string ConnectionString { get; set; }
+}

@@ -1,0 +1,5 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace GALREVAN.LanguagesService.DbSqlServer;
+
+public class LanguagesSqlServerDbContext(DbContextOptions<LanguagesSqlServerDbContext> options) : DbContext(options);

@@ -1,0 +1,5 @@
+using GALREVAN.LanguagesService.Business;
+
+namespace GALREVAN.LanguagesService.BusinessSqlServer.Implementations;
+
+public class SqlLanguageRepository : ILanguageRepository;
